@@ -1,0 +1,10 @@
+namespace WifiCop.Logic
+{
+	/// <summary>
+	/// Has no members yet.
+	/// </summary>
+	public class Scanner
+	{
+        
+	}
+}

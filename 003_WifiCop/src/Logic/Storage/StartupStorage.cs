@@ -1,0 +1,25 @@
+using Microsoft.Win32;
+using System;
+using System.Diagnostics;
+
+namespace WifiCop.Logic.Storage
+{
+    public class StartupStorage
+    {
+        public static void SetStartupMode(int startupMode)
+        {
+            // Mode 0 starts normally, 1 starts minimized, 2 removes the entry; any other value
+            // changes nothing.
+            string fileName = Process.GetCurrentProcess().MainModule.FileName;
+            RegistryKey rKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+
+            if (startupMode == 0)
+                rKey.SetValue("WifiGuard", (Object)fileName);
+            if (startupMode == 1)
+                rKey.SetValue("WifiGuard", (Object)(fileName + " /minimize"));
+            if (startupMode == 2)
+                if (rKey.GetValue("WifiGuard") != null)
+                    rKey.DeleteValue("WifiGuard");
+        }
+    }
+}
