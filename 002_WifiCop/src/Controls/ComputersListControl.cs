@@ -109,7 +109,7 @@ namespace WifiCop.Controls
                 e.Cancel = true;
         }
 
-		private void ShowDeviceEditForm(WifiDeviceModel model)
+		internal void ShowDeviceEditForm(WifiDeviceModel model)
 		{
 			FormNewDevice formAddDevice = new FormNewDevice(model);
 			formAddDevice.Show();

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using WifiCop.Models;
+using WifiCop.Properties;
 using WifiCop.Logic;
 using WifiCop.Logic.Storage;
 
@@ -44,6 +45,17 @@ namespace WifiCop.Forms {
         /// </summary>
         private void buttonIgnore_Click(object sender, EventArgs e) {
             Close();
+        }
+
+        /// <summary>
+        /// Closing with "Don't pop-up this dialog again" ticked turns the alerts off for good.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            if (checkBoxDontDisplayAgain.Checked) {
+                Settings.Default.ShowAlerts = false;
+                Settings.Default.Save();
+            }
+            base.OnFormClosed(e);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using Aero.Controls;
 using AeroWizard;
 using WifiCop.Logic.Storage;
 using WifiCop.Logic.Wifi;
@@ -24,7 +25,7 @@ namespace WifiCop.Wizard {
         private void TryToDetectCurrentWirelessNetwork() {
             var ssid = WifiLogic.GetCurrentSSID();
             if (string.IsNullOrEmpty(ssid)) {
-                var buttonSelectNetwork = new CommandLink {
+                var buttonSelectNetwork = new CommandLinkButton {
                     Left = 0,
                     Top = 50,
                     Width = wizardPageAutodetectStep. Width - 100,
@@ -33,7 +34,7 @@ namespace WifiCop.Wizard {
                     Note = "I will select the network manually"
                 };
 
-                var buttonRetry = new CommandLink {
+                var buttonRetry = new CommandLinkButton {
                     Left = 0,
                     Top = 115,
                     Width = wizardPageAutodetectStep. Width - 100,
@@ -48,7 +49,7 @@ namespace WifiCop.Wizard {
                 wizardPageNoNetworks.Controls.Add(buttonSelectNetwork);
                 wizardPageNoNetworks.Controls.Add(buttonRetry);
             } else {
-                var buttonAutomatic = new CommandLink {
+                var buttonAutomatic = new CommandLinkButton {
                     Left = 0,
                     Top = 0,
                     Width = wizardPageAutodetectStep.Width - 100,
@@ -57,7 +58,7 @@ namespace WifiCop.Wizard {
                     Note = "this network has been detected automatically"
                 };
 
-                var buttonManual = new CommandLink {
+                var buttonManual = new CommandLinkButton {
                     Left = 0,
                     Top = 62,
                     Width = wizardPageAutodetectStep.Width - 100,
@@ -154,7 +155,7 @@ namespace WifiCop.Wizard {
         }
 
         private void commandLink_Click(object sender, EventArgs e) {
-            var sen = (CommandLink) sender;
+            var sen = (CommandLinkButton) sender;
             // Tag holds the adapter given to the link in addCommandLink.
             Properties.Settings.Default.NetworkInterfaceId = ((NetworkInterface)sen.Tag).Id;
             wizardControlMain.NextPage();
@@ -183,7 +184,7 @@ namespace WifiCop.Wizard {
         }
 
         private void addCommandLink(NetworkInterface networkInterface) {
-            var commandLink = new CommandLink();
+            var commandLink = new CommandLinkButton();
             commandLink.Tag = networkInterface;
 
             if (networkInterface.OperationalStatus == OperationalStatus.Up)

@@ -99,9 +99,7 @@ namespace WifiCop.Logic.Storage
         {
             get
             {
-                // Compares IPAddress references, not values, so an equal address held in another
-                // instance does not match.
-                return _cache.FirstOrDefault(d => d.Address == ip);
+                return _cache.FirstOrDefault(d => ip.Equals(d.Address));
             }       
         }
 

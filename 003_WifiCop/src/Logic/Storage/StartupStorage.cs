@@ -11,7 +11,7 @@ namespace WifiCop.Logic.Storage
             // Mode 0 starts normally, 1 starts minimized, 2 removes the entry; any other value
             // changes nothing.
             string fileName = Process.GetCurrentProcess().MainModule.FileName;
-            RegistryKey rKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            RegistryKey rKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
 
             if (startupMode == 0)
                 rKey.SetValue("WifiGuard", (Object)fileName);

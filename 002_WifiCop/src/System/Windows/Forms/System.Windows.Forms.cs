@@ -6,11 +6,14 @@ namespace System.Windows.Forms
     {
         public static void SafeInvoke(this Control uiElement, Action updater)
         {
-            // Blocks the calling thread until the updater has run on the control's UI thread.
+            // Runs the updater on the control's UI thread: at once when already there, otherwise
+            // through Invoke, which blocks the calling thread until it has run.
             if (uiElement.InvokeRequired)
             {
                 uiElement.Invoke((Action)delegate { updater(); });
             }
+            else
+                updater();
         }
     }
 }
