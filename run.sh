@@ -16,8 +16,10 @@ case "${1:-}" in
 test)
     dotnet build 001_AeroControls/example
     stubs/testnet.sh up
-    trap 'stubs/testnet.sh down' EXIT
-    xvfb-run -a dotnet test tests
+    home=$(mktemp -d)
+    trap 'stubs/testnet.sh down; rm -rf "$home"' EXIT
+    # The tests keep their settings and whitelist apart, and reach no update server but their own.
+    XDG_CONFIG_HOME="$home" XDG_DATA_HOME="$home" http_proxy=http://127.0.0.1:9 xvfb-run -a dotnet test tests
     ;;
 app)
     dotnet build 002_WifiCop

@@ -30,6 +30,11 @@ namespace WifiCop {
         /// </summary>
         private readonly HashSet<string> _seen = new HashSet<string>();
 
+        /// <summary>
+        /// Set when the window closes, which ends the rounds.
+        /// </summary>
+        private volatile bool _closed;
+
         public FormConnections() {
             InitializeComponent();
             _scanner.AddressScanned += scanner_AddressScanned;
@@ -49,7 +54,7 @@ namespace WifiCop {
 
         private void ScanRounds() {
             try {
-                while (!IsDisposed) {
+                while (!_closed) {
                     _seen.Clear();
                     _scanner.Scan(Settings.Default.NetworkInterfaceId);
                     // A listed device that did not answer in this round is offline.
@@ -60,7 +65,7 @@ namespace WifiCop {
                     Thread.Sleep(PauseBetweenRounds);
                 }
             }
-            catch (InvalidOperationException) when (IsDisposed) {
+            catch (InvalidOperationException) when (_closed) {
                 // The window closed during a round.
             }
         }
@@ -76,6 +81,11 @@ namespace WifiCop {
                 if (firstTime && !device.WhiteListed && Settings.Default.ShowAlerts)
                     computersListControl.ShowDeviceEditForm(device);
             });
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            _closed = true;
+            base.OnFormClosed(e);
         }
 
         private void toolStripButtonClear_Click(object sender, EventArgs e) {

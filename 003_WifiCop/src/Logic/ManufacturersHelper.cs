@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using WifiCop.Models;
@@ -33,7 +34,7 @@ namespace WifiCop.Logic
             // Lines such as "00-1B-63   (hex)		Vendor" give the prefix in the same form as
             // WifiDeviceModel.MacAddress.
             var vendors = new Dictionary<string, string>();
-            string path = Path.Combine(Path.GetDirectoryName(typeof(ManufacturersHelper).Assembly.Location), "oui.txt");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "oui.txt");
             foreach (var line in File.ReadLines(path))
             {
                 int hex = line.IndexOf("(hex)");
