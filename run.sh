@@ -15,11 +15,12 @@ gcc -shared -fPIC -o stubs/bin/libuser32.so stubs/user32.c
 case "${1:-}" in
 test)
     dotnet build 001_AeroControls/example
+    dotnet build tests
     stubs/testnet.sh up
     home=$(mktemp -d)
     trap 'stubs/testnet.sh down; rm -rf "$home"' EXIT
     # The tests keep their settings and whitelist apart, and reach no update server but their own.
-    XDG_CONFIG_HOME="$home" XDG_DATA_HOME="$home" http_proxy=http://127.0.0.1:9 xvfb-run -a dotnet test tests
+    XDG_CONFIG_HOME="$home" XDG_DATA_HOME="$home" http_proxy=http://127.0.0.1:9 xvfb-run -a dotnet test tests --no-build
     ;;
 app)
     dotnet build 002_WifiCop
