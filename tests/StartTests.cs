@@ -80,7 +80,7 @@ namespace WifiCop.Tests
         public void StartupModeOneRunsMinimizedAtLogonAndTwoRemovesIt()
         {
             StartupStorage.SetStartupMode(1);
-            Assert.EndsWith(" /minimize", (string)Registry.CurrentUser.OpenSubKey(RunKey).GetValue("WifiGuard"));
+            Assert.Equal("\"" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName + "\" /minimize", Registry.CurrentUser.OpenSubKey(RunKey).GetValue("WifiGuard"));
             StartupStorage.SetStartupMode(2);
             Assert.Null(Registry.CurrentUser.OpenSubKey(RunKey).GetValue("WifiGuard"));
         }

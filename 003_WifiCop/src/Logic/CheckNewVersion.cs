@@ -10,8 +10,9 @@ namespace WifiCop.Logic
     {
         public static Version GetLatestVersionFromWeb()
         {
-            var client = new WebClient();
-            var ver = client.DownloadString("http://updates.example/wifi/ver.txt");
+            string ver;
+            using (var client = new WebClient())
+                ver = client.DownloadString("http://updates.example/wifi/ver.txt");
             // Throws if the text is not a valid version; the caller relies on that to return
             // false.
             return new Version(ver);

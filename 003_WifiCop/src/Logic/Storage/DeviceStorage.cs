@@ -25,8 +25,8 @@ namespace WifiCop.Logic.Storage
 
         private DeviceStorage()
         {
-            // A missing or unreadable file yields an empty list, so construction never fails on a
-            // first run.
+            // A missing file yields an empty list, so construction never fails on a first run; a
+            // damaged or locked one throws rather than be overwritten by the next save.
             _cache = LoadDevicesListModel("whitelist.xml");
         }
 
@@ -63,11 +63,10 @@ namespace WifiCop.Logic.Storage
         {
             // Any entry with the same hardware address is dropped first, so each address appears
             // at most once.
-            if (this[model.MacAddressBytes] != null)
-                RemoveDevice(model.MacAddress);
-
             lock (_cache)
             {
+                if (this[model.MacAddressBytes] != null)
+                    RemoveDevice(model.MacAddress);
                 _cache.Add(model);
                 SaveDevices();
             }
@@ -99,7 +98,8 @@ namespace WifiCop.Logic.Storage
         {
             get
             {
-                return _cache.FirstOrDefault(d => ip.Equals(d.Address));
+                lock (_cache)
+                    return _cache.FirstOrDefault(d => ip.Equals(d.Address));
             }       
         }
 
@@ -116,13 +116,14 @@ namespace WifiCop.Logic.Storage
             // Bytes are turned into the same string form used by the string lookup, so both
             // lookups find the same entry.
             string macStr = WifiDeviceModel.ConvertBytesToMac(mac);
-            var device = _cache.FirstOrDefault(d => d.MacAddress == macStr);
-            return device;
+            lock (_cache)
+                return _cache.FirstOrDefault(d => d.MacAddress == macStr);
         }
 
         WifiDeviceModel GetDeviceByMacAddress(string mac)
         {
-            return _cache.FirstOrDefault(d => d.MacAddress == mac);
+            lock (_cache)
+                return _cache.FirstOrDefault(d => d.MacAddress == mac);
         }
 
         public static string GetFileName(string filename)
@@ -148,7 +149,7 @@ namespace WifiCop.Logic.Storage
                         return serializer.Deserialize(file) as List<WifiDeviceModel>;
                     }
                 }
-                catch
+                catch (FileNotFoundException)
                 {
                     return new List<WifiDeviceModel>();
                 }
