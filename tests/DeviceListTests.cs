@@ -79,6 +79,10 @@ namespace WifiCop.Tests
             Assert.Same(device, DeviceStorage.Singleton[IPAddress.Parse("10.213.77.2")]);
             Assert.Null(DeviceStorage.Singleton[IPAddress.Parse("10.213.77.3")]);
             Assert.Null(DeviceStorage.Singleton["02-77-00-00-00-03"]);
+
+            // A damaged file is not taken for an empty whitelist, which the next save would write over.
+            System.IO.File.WriteAllText(DeviceStorage.GetFileName("damaged.xml"), "<ArrayOfWifiDeviceModel><WifiDeviceModel>");
+            Assert.Throws<InvalidOperationException>(() => DeviceStorage.LoadDevicesListModel("damaged.xml"));
         }
 
         [Fact]
@@ -103,6 +107,9 @@ namespace WifiCop.Tests
                 Assert.Equal("Laptop", row.Text);
                 Assert.Equal("Offline", row.SubItems[3].Text);
                 Assert.Equal(Color.White, row.BackColor);
+
+                control.UpdateDevice(new WifiDeviceModel { MacAddress = "02-77-00-00-00-04" });
+                Assert.Equal("", list.Items[1].SubItems[2].Text);
             }
         }
 
@@ -143,6 +150,8 @@ namespace WifiCop.Tests
                 menu["hideDeviceToolStripMenuItem"].PerformClick();
                 Assert.Null(list.Items["10.213.77.3"]);
                 Assert.Equal(new[] { laptop.MacAddress }, DeviceStorage.LoadDevicesListModel("whitelist.xml").Select(d => d.MacAddress));
+                control.UpdateDevice(printer);
+                Assert.NotNull(list.Items["10.213.77.3"]);
 
                 control.Clear();
                 Assert.Empty(list.Items);

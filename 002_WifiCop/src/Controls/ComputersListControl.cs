@@ -41,23 +41,25 @@ namespace WifiCop.Controls
 
             if (!_listItems.ContainsKey(ip))
             {
-                item = new ListViewItem {Name = device.Address.ToString()};
+                item = new ListViewItem {Name = ip};
 
                 _listItems[ip] = item;
 				listViewComputers.Items.Add(item);
             }
 
-            item = _listItems[device.Address.ToString()];
+            item = _listItems[ip];
             
             UpdateItemAppearance(device);
         }
 
         public void UpdateItemAppearance(WifiDeviceModel device)
         {
-            if (!_listItems.ContainsKey(device.Address.ToString()))
+            // A device whose address is not known yet has its row under empty text.
+            var ip = Convert.ToString(device.Address);
+            if (!_listItems.ContainsKey(ip))
                 return;
             
-            var item = _listItems[device.Address.ToString()];
+            var item = _listItems[ip];
             item.SubItems.Clear();
 
             // Devices not on the whitelist are drawn pink to mark them as unknown.
@@ -68,7 +70,7 @@ namespace WifiCop.Controls
             else
                 item.BackColor = Color.LightPink;
 
-            item.Text = string.IsNullOrEmpty(device.DeviceName) ? device.Address.ToString() : device.DeviceName;
+            item.Text = string.IsNullOrEmpty(device.DeviceName) ? ip : device.DeviceName;
             // The menu handlers and CurrentDevice read the device back from Tag, so every row must
             // carry its model here.
             item.Tag = device;
@@ -79,7 +81,7 @@ namespace WifiCop.Controls
             item.SubItems.AddRange(new[]
                                    	{
                                    		device.MacAddress.ToString(), 
-                                   		device.Address.ToString(), 
+                                   		ip, 
                                    		device.Status.ToString(), 
                                    		device.LastSeenString,
                                    		ManufacturersHelper.Get[device]
@@ -171,6 +173,7 @@ namespace WifiCop.Controls
                 var device = item.Tag as WifiDeviceModel;
                 DeviceStorage.Singleton.RemoveDevice(device.MacAddress);
                 listViewComputers.Items.Remove(item);
+                _listItems.Remove(item.Name);
             }
             
         }

@@ -18,7 +18,7 @@ namespace WifiCop.Forms {
         public FormNewDevice(WifiDeviceModel device) : this() {
             Device = device;
             textBoxName.Text = device.DeviceName;
-            textBoxIP.Text = device.Address.ToString();
+            textBoxIP.Text = Convert.ToString(device.Address);
             textBoxMacAddress.Text = device.MacAddress;
             textBoxManufacturer.Text = ManufacturersHelper.Get[device];
         }

@@ -46,6 +46,9 @@ namespace WifiCop.Wizard {
                 buttonSelectNetwork.Click += buttonNext_Click;
                 buttonRetry.Click += buttonRetry_Click;
 
+                // The pair from an earlier try is taken off, so a retry does not stack another.
+                foreach (var link in wizardPageNoNetworks.Controls.OfType<CommandLinkButton>().ToList())
+                    wizardPageNoNetworks.Controls.Remove(link);
                 wizardPageNoNetworks.Controls.Add(buttonSelectNetwork);
                 wizardPageNoNetworks.Controls.Add(buttonRetry);
             } else {
