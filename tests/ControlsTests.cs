@@ -76,6 +76,9 @@ namespace WifiCop.Tests
                 Assert.Equal("unchecked", item.ImageKey);
                 Ui.Raise(list, "OnClick", EventArgs.Empty);
                 Assert.Equal("checked", item.ImageKey);
+                item.Selected = false;
+                Ui.Raise(list, "OnClick", EventArgs.Empty);
+                Assert.Equal("checked", item.ImageKey);
             }
         }
 

@@ -185,16 +185,18 @@ namespace Aero.Controls
                     new Point(5, 15));
 
                 // Draw the CommandLink text
-                pevent.Graphics.DrawString(Text,
-                    new Font(Font.FontFamily, 11, FontStyle.Regular),
-                    Enabled ? System.Drawing.SystemBrushes.ControlText : System.Drawing.SystemBrushes.GrayText,
-                    new System.Drawing.PointF(30, 15));
+                using (Font textFont = new Font(Font.FontFamily, 11, FontStyle.Regular))
+                    pevent.Graphics.DrawString(Text,
+                        textFont,
+                        Enabled ? System.Drawing.SystemBrushes.ControlText : System.Drawing.SystemBrushes.GrayText,
+                        new System.Drawing.PointF(30, 15));
 
                 // Draw the CommandLink note
-                pevent.Graphics.DrawString(Note,
-                    new Font(Font.FontFamily, 8, FontStyle.Regular),
-                    Enabled ? System.Drawing.SystemBrushes.ControlText : System.Drawing.SystemBrushes.GrayText,
-                    new System.Drawing.PointF(30, 35));
+                using (Font noteFont = new Font(Font.FontFamily, 8, FontStyle.Regular))
+                    pevent.Graphics.DrawString(Note,
+                        noteFont,
+                        Enabled ? System.Drawing.SystemBrushes.ControlText : System.Drawing.SystemBrushes.GrayText,
+                        new System.Drawing.PointF(30, 35));
             }
 
             // Let the system paint the native CommandLink for Vista+

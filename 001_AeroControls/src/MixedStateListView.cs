@@ -13,11 +13,14 @@ namespace Aero.Controls
             // 16 by 16 matches the default ImageList size, so the image is not scaled; the box is
             // drawn 3 pixels down from the top.
             Bitmap MixedCheckBoxImage = new Bitmap(16, 16); // Mixed
-            CheckBoxRenderer.DrawCheckBox(Graphics.FromImage(MixedCheckBoxImage), new Point(0, 3), CheckBoxState.MixedNormal);
+            using (Graphics g = Graphics.FromImage(MixedCheckBoxImage))
+                CheckBoxRenderer.DrawCheckBox(g, new Point(0, 3), CheckBoxState.MixedNormal);
              Bitmap UncheckedCheckBoxImage = new Bitmap(16, 16); // Unchecked
-            CheckBoxRenderer.DrawCheckBox(Graphics.FromImage(UncheckedCheckBoxImage), new Point(0, 3), CheckBoxState.UncheckedNormal);
+            using (Graphics g = Graphics.FromImage(UncheckedCheckBoxImage))
+                CheckBoxRenderer.DrawCheckBox(g, new Point(0, 3), CheckBoxState.UncheckedNormal);
              Bitmap CheckedCheckBoxImage = new Bitmap(16, 16); // Checked
-            CheckBoxRenderer.DrawCheckBox(Graphics.FromImage(CheckedCheckBoxImage), new Point(0, 3), CheckBoxState.CheckedNormal);
+            using (Graphics g = Graphics.FromImage(CheckedCheckBoxImage))
+                CheckBoxRenderer.DrawCheckBox(g, new Point(0, 3), CheckBoxState.CheckedNormal);
             // OnClick looks these keys up by name, and a click never sets "mixed".
             CheckStates.Images.Add("mixed", MixedCheckBoxImage);
             CheckStates.Images.Add("unchecked", UncheckedCheckBoxImage);
@@ -32,6 +35,9 @@ namespace Aero.Controls
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            // A click that leaves nothing selected toggles nothing.
+            if (this.SelectedItems.Count == 0)
+                return;
             // Toggles only between checked and unchecked; any other key, including "mixed",
             // becomes checked.
             if (this.SelectedItems[0].ImageKey == "checked")

@@ -22,9 +22,8 @@ namespace Aero.Controls
         {
             get
             {
-                // Reads the inner box directly, so while the placeholder shows this returns
-                // "Search", not an empty string.
-                return this.SearchTextBox.Text;
+                // While the placeholder shows, the box holds no search text.
+                return this.SearchTextBox.Blank ? string.Empty : this.SearchTextBox.Text;
             }
             set
             {

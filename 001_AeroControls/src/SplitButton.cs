@@ -223,6 +223,7 @@ namespace Aero.Controls
                 g.FillPolygon(
                     Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, // Shouldn't need to use a Child Control for its coloring capabilities.
                     arrow);
+                g.Dispose();
             }
         }
         protected override void Dispose(bool disposing)
