@@ -116,8 +116,7 @@ namespace WifiCop.Logic.Storage
             // Bytes are turned into the same string form used by the string lookup, so both
             // lookups find the same entry.
             string macStr = WifiDeviceModel.ConvertBytesToMac(mac);
-            lock (_cache)
-                return _cache.FirstOrDefault(d => d.MacAddress == macStr);
+            return GetDeviceByMacAddress(macStr);
         }
 
         WifiDeviceModel GetDeviceByMacAddress(string mac)
