@@ -70,7 +70,7 @@ namespace WifiCop {
             }
         }
 
-        private void scanner_AddressScanned(object sender, BastardFriskEventArgs e) {
+        private void scanner_AddressScanned(object sender, AddressScannedEventArgs e) {
             var device = e.Device;
             bool firstTime = !_devices.ContainsKey(device.MacAddress);
             _devices[device.MacAddress] = device;

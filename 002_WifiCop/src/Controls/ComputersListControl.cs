@@ -25,7 +25,7 @@ namespace WifiCop.Controls
             InitializeComponent();
 		}
 
-        private void ShowDevices(BastardFriskEventArgs e)
+        private void ShowDevices(AddressScannedEventArgs e)
         {
             UpdateDevice(e.Device);
         }
@@ -89,7 +89,7 @@ namespace WifiCop.Controls
         }
        
 
-        private void Pingun_AddressScanned(object sender, BastardFriskEventArgs e)
+        private void scanner_AddressScanned(object sender, AddressScannedEventArgs e)
         {
         }
 

@@ -20,7 +20,7 @@ namespace WifiCop.Logic
         /// <summary>
         /// Raised on the scanning thread for each address that answered.
         /// </summary>
-        public event EventHandler<BastardFriskEventArgs> AddressScanned;
+        public event EventHandler<AddressScannedEventArgs> AddressScanned;
 
         /// <summary>
         /// One round: every address of the range is pinged at once. A device that answers is the
@@ -46,7 +46,7 @@ namespace WifiCop.Logic
                 device.Status = DeviceStatus.Online;
                 device.LastSeen = DateTime.Now;
                 if (AddressScanned != null)
-                    AddressScanned(this, new BastardFriskEventArgs { Device = device });
+                    AddressScanned(this, new AddressScannedEventArgs { Device = device });
             }
         }
 

@@ -6,7 +6,7 @@ namespace WifiCop.HardwareInspect
     /// <summary>
     /// The device behind an address that answered a scan.
     /// </summary>
-    public class BastardFriskEventArgs : EventArgs
+    public class AddressScannedEventArgs : EventArgs
     {
         public WifiDeviceModel Device { get; set; }
     }
