@@ -127,10 +127,10 @@ namespace WifiCop.Logic.Storage
 
         public static string GetFileName(string filename)
         {
-            string encodedAppData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WifiGuard.NET");
-            if (!Directory.Exists(encodedAppData))
-                Directory.CreateDirectory(encodedAppData);
-            return Path.Combine(encodedAppData, filename);
+            string appDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WifiGuard.NET");
+            if (!Directory.Exists(appDataFolder))
+                Directory.CreateDirectory(appDataFolder);
+            return Path.Combine(appDataFolder, filename);
         }
 
         public static List<WifiDeviceModel> LoadDevicesListModel(string filename)
