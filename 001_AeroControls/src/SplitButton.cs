@@ -82,7 +82,7 @@ namespace Aero.Controls
         private float ArrowHorizontalPadding = 1;
 
         // The width of the arrow.
-        private float ArrowWidth = (float)9.2;
+        private float ArrowWidth = 9.2f;
 
         // The center of the arrow.
         private PointF ArrowCenter;

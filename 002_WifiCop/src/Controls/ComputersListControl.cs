@@ -37,18 +37,14 @@ namespace WifiCop.Controls
             if (device.Address != null)
                 ip = device.Address.ToString();
 
-            ListViewItem item = null;
-
             if (!_listItems.ContainsKey(ip))
             {
-                item = new ListViewItem {Name = ip};
+                var item = new ListViewItem {Name = ip};
 
                 _listItems[ip] = item;
 				listViewComputers.Items.Add(item);
             }
 
-            item = _listItems[ip];
-            
             UpdateItemAppearance(device);
         }
 
@@ -80,7 +76,7 @@ namespace WifiCop.Controls
             // Manufacturer.
             item.SubItems.AddRange(new[]
                                    	{
-                                   		device.MacAddress.ToString(), 
+                                   		device.MacAddress, 
                                    		ip, 
                                    		device.Status.ToString(), 
                                    		device.LastSeenString,

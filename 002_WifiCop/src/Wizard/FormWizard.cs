@@ -28,7 +28,7 @@ namespace WifiCop.Wizard {
                 var buttonSelectNetwork = new CommandLinkButton {
                     Left = 0,
                     Top = 50,
-                    Width = wizardPageAutodetectStep. Width - 100,
+                    Width = wizardPageAutodetectStep.Width - 100,
                     Height = 60,
                     Text = "Next",
                     Note = "I will select the network manually"
@@ -37,7 +37,7 @@ namespace WifiCop.Wizard {
                 var buttonRetry = new CommandLinkButton {
                     Left = 0,
                     Top = 115,
-                    Width = wizardPageAutodetectStep. Width - 100,
+                    Width = wizardPageAutodetectStep.Width - 100,
                     Height = 60,
                     Text = "Retry",
                     Note = "I've connected my computer to a wireless network"

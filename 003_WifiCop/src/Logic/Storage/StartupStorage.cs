@@ -15,9 +15,9 @@ namespace WifiCop.Logic.Storage
             using (RegistryKey rKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
             {
                 if (startupMode == 0)
-                    rKey.SetValue("WifiGuard", (Object)fileName);
+                    rKey.SetValue("WifiGuard", fileName);
                 if (startupMode == 1)
-                    rKey.SetValue("WifiGuard", (Object)(fileName + " /minimize"));
+                    rKey.SetValue("WifiGuard", fileName + " /minimize");
                 if (startupMode == 2)
                     if (rKey.GetValue("WifiGuard") != null)
                         rKey.DeleteValue("WifiGuard");

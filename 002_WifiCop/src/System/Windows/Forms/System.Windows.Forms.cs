@@ -10,7 +10,7 @@ namespace System.Windows.Forms
             // through Invoke, which blocks the calling thread until it has run.
             if (uiElement.InvokeRequired)
             {
-                uiElement.Invoke((Action)delegate { updater(); });
+                uiElement.Invoke(updater);
             }
             else
                 updater();
