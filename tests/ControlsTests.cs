@@ -7,7 +7,7 @@ using Xunit;
 namespace WifiCop.Tests
 {
     /// <summary>
-    /// The controls library (L1 to L6).
+    /// The controls library.
     /// </summary>
     public class ControlsTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace WifiCop.Tests
 {
     /// <summary>
-    /// The device list, the device dialog, the whitelist storage and the manufacturer (P4 to P7).
+    /// The device list, the device dialog, the whitelist storage and the manufacturer.
     /// </summary>
     public class DeviceListTests
     {

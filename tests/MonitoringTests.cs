@@ -15,7 +15,7 @@ using Xunit;
 namespace WifiCop.Tests
 {
     /// <summary>
-    /// Monitoring the test network, the alerts and the update check (P3, P5, P8).
+    /// Monitoring the test network, the alerts and the update check.
     /// </summary>
     public class MonitoringTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 namespace WifiCop.Tests
 {
     /// <summary>
-    /// The start, the setup wizard and the run at logon (P1, P2, P9).
+    /// The start, the setup wizard and the run at logon.
     /// </summary>
     public class StartTests
     {
