@@ -14,7 +14,7 @@ gcc -shared -fPIC -o stubs/bin/libuser32.so stubs/user32.c
 
 case "${1:-}" in
 test)
-    dotnet build 001_AeroControls/example
+    dotnet build Aero.Controls.Example
     dotnet build tests
     stubs/testnet.sh up
     home=$(mktemp -d)
@@ -23,15 +23,15 @@ test)
     XDG_CONFIG_HOME="$home" XDG_DATA_HOME="$home" http_proxy=http://127.0.0.1:9 xvfb-run -a dotnet test tests --no-build
     ;;
 app)
-    dotnet build 002_WifiCop
+    dotnet build WifiCop
     stubs/testnet.sh up
     python3 stubs/update-server.py 8471 "${UPDATE_VERSION:-1.0.0.0}" &
     trap "kill $!; stubs/testnet.sh down" EXIT
-    http_proxy=http://127.0.0.1:8471 mono 002_WifiCop/bin/Debug/net48/WifiCop.exe "${@:2}"
+    http_proxy=http://127.0.0.1:8471 mono WifiCop/bin/Debug/net48/WifiCop.exe "${@:2}"
     ;;
 example)
-    dotnet build 001_AeroControls/example
-    mono 001_AeroControls/example/bin/Debug/net48/AeroControlsExample.exe
+    dotnet build Aero.Controls.Example
+    mono Aero.Controls.Example/bin/Debug/net48/AeroControlsExample.exe
     ;;
 *)
     echo "usage: bash run.sh test|app|example" >&2
