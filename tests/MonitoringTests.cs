@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using WifiCop.Forms;
@@ -32,7 +33,7 @@ namespace WifiCop.Tests
             Assert.Equal(new[] { "10.213.77.1", "10.213.77.2", "10.213.77.3" }, found.Select(d => d.Address.ToString()).OrderBy(a => a));
             Assert.Equal("08-00-27-77-00-02", found.Single(d => d.Address.ToString() == "10.213.77.2").MacAddress);
             Assert.Equal("02-77-00-00-00-03", found.Single(d => d.Address.ToString() == "10.213.77.3").MacAddress);
-            Assert.Equal(WifiDeviceModel.ConvertBytesToMac(NetworkInterface("wcbr0")), found.Single(d => d.Address.ToString() == "10.213.77.1").MacAddress);
+            Assert.Equal(WifiDeviceModel.ConvertBytesToMac(PhysicalAddressBytes("wcbr0")), found.Single(d => d.Address.ToString() == "10.213.77.1").MacAddress);
             Assert.All(found, d => Assert.Equal(DeviceStatus.Online, d.Status));
             Assert.All(found, d => Assert.False(d.WhiteListed));
         }
@@ -142,9 +143,9 @@ namespace WifiCop.Tests
                 process.WaitForExit();
         }
 
-        private static byte[] NetworkInterface(string id)
+        private static byte[] PhysicalAddressBytes(string id)
         {
-            return System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces().Single(ni => ni.Id == id).GetPhysicalAddress().GetAddressBytes();
+            return NetworkInterface.GetAllNetworkInterfaces().Single(ni => ni.Id == id).GetPhysicalAddress().GetAddressBytes();
         }
     }
 }
